@@ -468,7 +468,7 @@ namespace CLGZNSSB
             szXML = XmlInfo();
             m_log.Debug("明文XML:" + szXML);
             
-            String strPw = Base64Class.DecodeBase64( "gb2312", szPw );
+            String strPw = DecodeBase64( "gb2312", szPw );
             strEnXml = DESClass.encryptForDES( szXML, strPw );
             strEnXml = "param=" + strEnXml;
                              
