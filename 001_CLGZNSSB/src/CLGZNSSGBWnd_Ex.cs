@@ -1086,9 +1086,9 @@ namespace CLGZNSSB
             m_log.Debug("code_type:" + code_type );
             m_log.Debug( code );
             string decode = "";
-            byte[] bytes = Convert.FromBase64String( code );
             try
             {
+                byte[] bytes = Convert.FromBase64String( code );
                 decode = Encoding.GetEncoding( code_type ).GetString( bytes );
             }
             catch
