@@ -651,7 +651,7 @@ namespace CLGZNSSB
             XmlControlClass.AddChildNode(xmlDoc, jdcxsfpMxxx_row, "sfzhm", dtData.Rows[0]["XSBM"].ToString(), false, "");
             //价税合计
             jshj = Convert.ToSingle( dtData.Rows[0]["HJJE"].ToString() );
-
+            hjse = Convert.ToSingle( dtData.Rows[0]["HJSE"].ToString() );
 
             tmp = ( jshj + hjse ).ToString( "#.00" );
             XmlControlClass.AddChildNode(xmlDoc, jdcxsfpMxxx_row, "jshj", tmp, false, "");
