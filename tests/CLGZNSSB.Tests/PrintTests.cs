@@ -13,7 +13,7 @@ namespace CLGZNSSB.Tests
     public class PrintTests
     {
         /// <summary>Where the CUPS-PDF printer writes the jobs of this user.</summary>
-        private static readonly string PdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        private static readonly string PdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
         private static string[] Pdfs()
         {
