@@ -424,7 +424,6 @@ namespace CLGZNSSB
 
                 if (printPreviewDialog.ShowDialog() == DialogResult.OK)
                 {
-                    printDocument.PrintController = new PrintControllerWithStatusDialog(new System.Drawing.Printing.StandardPrintController());//Mono的预览会留下预览控制器
                     printDocument.Print();//打印               
                 }
             }

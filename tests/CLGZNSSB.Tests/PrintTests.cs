@@ -1,10 +1,12 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 using ZXing;
 
@@ -20,24 +22,55 @@ namespace CLGZNSSB.Tests
             return Directory.Exists(PdfDir) ? Directory.GetFiles(PdfDir, "*.pdf") : new string[0];
         }
 
+        private static string PdfText(string path)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("pdftotext", "\"" + path + "\" -")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                StandardOutputEncoding = Encoding.UTF8
+            };
+            using (Process process = Process.Start(start))
+            {
+                string text = process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                return text;
+            }
+        }
+
+        private static DialogResult PressOkThenClose(Form dialog)
+        {
+            if (dialog is PrintPreviewDialog)
+            {
+                return DialogResult.Cancel;
+            }
+            dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            return DialogResult.OK;
+        }
+
         [Fact]
-        public void Print_saves_previews_and_prints_the_page_to_the_printer()
+        public void Print_saves_and_prints_the_page_to_the_printer()
         {
             using (TestData data = new TestData())
             using (CLGZNSSGBWnd_Ex form = data.Open("00000001"))
             {
                 DeclarationTests.FillRequired(form);
                 string[] before = Pdfs();
-                Assert.Equal("Print", Ui.Click(form, "print_Click").First());
+                // as a user: OK in the printer dialog, then the preview is closed. Under Mono the page is printed when
+                // the preview opens: its PrintDialog wraps the document's controller and the preview prints through it.
+                Assert.Equal(new[] { "Print", "" }, Ui.Click(form, "print_Click", PressOkThenClose));
                 Assert.Single(data.Saved());
-                string[] printed = new string[0];
-                for (int i = 0; i < 300 && printed.Length == 0; i++)
+                string text = "";
+                for (int i = 0; i < 300 && !text.Contains("车辆购置纳税申报表"); i++)
                 {
                     Thread.Sleep(100);
-                    printed = Pdfs().Except(before).ToArray();
+                    string[] printed = Pdfs().Except(before).ToArray();
+                    text = printed.Length == 1 ? PdfText(printed[0]) : "";
                 }
-                Assert.Single(printed);
-                Assert.StartsWith("%PDF", File.ReadAllText(printed[0]));
+                Assert.Contains("车辆购置纳税申报表", text);
+                Assert.Contains("张三", text);
+                Assert.Contains("LZWADAGA5KB123456", text);
             }
         }
 
