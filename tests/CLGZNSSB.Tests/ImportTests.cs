@@ -1,6 +1,8 @@
+using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace CLGZNSSB.Tests
@@ -62,6 +64,23 @@ namespace CLGZNSSB.Tests
         }
 
         [Fact]
+        public void Choose_folder_puts_the_chosen_folder_into_the_path()
+        {
+            using (TestData data = new TestData())
+            using (InputDataWnd window = (InputDataWnd)Program.CreateWindow(new string[0]))
+            {
+                Ui.Click(window, "chosefile_Click", dialog =>
+                {
+                    TreeView tree = dialog.Controls.OfType<TreeView>().Single();
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "Personal");
+                    dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    return DialogResult.OK;
+                });
+                Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Ui.Text(window, "selectpath"));
+            }
+        }
+
+        [Fact]
         public void Import_names_what_is_wrong_with_the_folder_or_its_file()
         {
             using (TestData data = new TestData())
@@ -88,8 +107,8 @@ namespace CLGZNSSB.Tests
         {
             using (TestData data = new TestData())
             {
-                System.Windows.Forms.Form[] windows = { data.Open("00000001"), Program.CreateWindow(new string[0]) };
-                foreach (System.Windows.Forms.Form window in windows)
+                Form[] windows = { data.Open("00000001"), Program.CreateWindow(new string[0]) };
+                foreach (Form window in windows)
                 {
                     window.Show();
                     Ui.Click(window, "quitbtn_Click");
