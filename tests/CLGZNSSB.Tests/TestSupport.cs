@@ -34,7 +34,7 @@ namespace CLGZNSSB.Tests
         /// <summary>Sets one column of a sample invoice in the stand-in's invoicing database.</summary>
         public void SetInvoice(string fphm, string column, object value)
         {
-            HX.EnvHelper.ExecuteCommand("select 1");
+            HX.EnvHelper.ExecuteCommand("select 1"); // the stand-in makes its invoicing database from the samples
             Execute(Path.Combine(Dir, HX.EnvHelper.InvoiceDbName), "update XXFP set " + column + " = @v where FPHM = @h", value, fphm);
         }
 
