@@ -39,10 +39,17 @@ namespace CLGZNSSB.Tests
             }
         }
 
-        private static DialogResult PressOkThenClose(Form dialog)
+        private static DialogResult PressOkThenClose(Form dialog, string[] before)
         {
             if (dialog is PrintPreviewDialog)
             {
+                // the preview prints its page when it draws it: it runs until a new PDF is there, 30 s at the most
+                Stopwatch waited = Stopwatch.StartNew();
+                while (!Pdfs().Except(before).Any() && waited.Elapsed < TimeSpan.FromSeconds(30))
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
                 return DialogResult.Cancel;
             }
             dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
@@ -57,16 +64,17 @@ namespace CLGZNSSB.Tests
             {
                 DeclarationTests.FillRequired(form);
                 string[] before = Pdfs();
-                // as a user: OK in the printer dialog, then the preview is closed. Under Mono the page is printed when
-                // the preview opens: its PrintDialog wraps the document's controller and the preview prints through it.
-                Assert.Equal(new[] { "Print", "" }, Ui.Click(form, "print_Click", PressOkThenClose));
+                // as a user: OK in the printer dialog, then the preview is closed once the page has reached the printer.
+                // Under Mono the page is printed when the preview draws it: its PrintDialog wraps the document's
+                // controller and the preview prints through it, at times twice.
+                Assert.Equal(new[] { "Print", "" }, Ui.Click(form, "print_Click", dialog => PressOkThenClose(dialog, before)));
                 Assert.Single(data.Saved());
                 string text = "";
                 for (int i = 0; i < 300 && !text.Contains("车辆购置纳税申报表"); i++)
                 {
                     Thread.Sleep(100);
                     string[] printed = Pdfs().Except(before).ToArray();
-                    text = printed.Length == 1 ? PdfText(printed[0]) : "";
+                    text = printed.Length > 0 ? PdfText(printed[0]) : "";
                 }
                 Assert.Contains("车辆购置纳税申报表", text);
                 Assert.Contains("张三", text);
