@@ -35,7 +35,7 @@ namespace CLGZNSSB
             }
             else
             {
-                InitWindow(m_Fpdm, Fphm);
+                InitWindow(m_Fpdm, m_Fphm);
             }
         }
 

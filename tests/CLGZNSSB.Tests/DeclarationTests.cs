@@ -29,17 +29,25 @@ namespace CLGZNSSB.Tests
         public void Open_new_invoice_fills_the_fields_from_XXFP_and_the_defaults()
         {
             using (TestData data = new TestData())
-            using (CLGZNSSGBWnd_Ex form = data.Open("00000001"))
             {
-                Assert.Equal("张三", Ui.Text(form, "nsrmcEdit"));
-                Assert.Equal("450103199001011234", Ui.Text(form, "zjhmEdit"));
-                Assert.Equal("450000", Ui.Text(form, "ybEdit"));
-                Assert.Equal("WZ1234567890", Ui.Text(form, "hgzbhEdit"));
-                Assert.Equal("2026-12-01", Ui.Text(form, "gzrqEdit"));
-                Assert.Equal("88495.58", Ui.Text(form, "sbjsjgEdit"));
-                Assert.Equal("10-身份证", Ui.Text(form, "zjmcComboBox"));
-                Assert.Equal("1-汽车", Ui.Text(form, "cllxdmComboBox"));
-                Assert.Equal("", Ui.Text(form, "lxdhEdit"));
+                using (CLGZNSSGBWnd_Ex form = data.Open("00000001"))
+                {
+                    Assert.Equal("张三", Ui.Text(form, "nsrmcEdit"));
+                    Assert.Equal("450103199001011234", Ui.Text(form, "zjhmEdit"));
+                    Assert.Equal("450000", Ui.Text(form, "ybEdit"));
+                    Assert.Equal("WZ1234567890", Ui.Text(form, "hgzbhEdit"));
+                    Assert.Equal("2026-12-01", Ui.Text(form, "gzrqEdit"));
+                    Assert.Equal("88495.58", Ui.Text(form, "sbjsjgEdit"));
+                    Assert.Equal("10-身份证", Ui.Text(form, "zjmcComboBox"));
+                    Assert.Equal("1-汽车", Ui.Text(form, "cllxdmComboBox"));
+                    Assert.Equal("", Ui.Text(form, "lxdhEdit"));
+                }
+                // a number of fewer than 8 digits is looked up padded, as the invoice stores it
+                using (CLGZNSSGBWnd_Ex form = data.Open("1"))
+                {
+                    Assert.Equal("张三", Ui.Text(form, "nsrmcEdit"));
+                    Assert.Equal("00000001", Ui.Text(form, "fphmEdit"));
+                }
             }
         }
 
