@@ -59,7 +59,7 @@ namespace CLGZNSSB
 					}
 					else
 					{
-						string text2 = Path.Combine(Path.GetPathRoot(Directory.GetCurrentDirectory()), "db.dll");
+						string text2 = Path.Combine(Path.GetTempPath(), "db.dll");
 						bool overwrite = true;
 						File.Copy(text, text2, overwrite);
 						if (HX.InterfaceCall.OpenSqlite(text2) != 0)

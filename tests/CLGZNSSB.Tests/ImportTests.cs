@@ -59,7 +59,7 @@ namespace CLGZNSSB.Tests
                 {
                     Assert.Equal("imported-" + column, imported[column]);
                 }
-                Assert.False(File.Exists(Path.Combine(Path.GetPathRoot(Directory.GetCurrentDirectory()), "db.dll")));
+                Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), "db.dll")));
             }
         }
 
