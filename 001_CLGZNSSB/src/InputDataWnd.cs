@@ -103,6 +103,8 @@ namespace CLGZNSSB
 										StringBuilder stringBuilder2 = new StringBuilder(25600);
 										if (HX.InterfaceCall.QuerySqlite(commandText, stringBuilder2) != 0)
 										{
+											HX.InterfaceCall.CloseSqlite();
+											File.Delete(text2);
 											MessageBox.Show("查询数据失败", "提示");
 											return;
 										}
