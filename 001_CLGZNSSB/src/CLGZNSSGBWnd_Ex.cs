@@ -418,6 +418,7 @@ namespace CLGZNSSB
                 string printer = pd.PrinterSettings.PrinterName;//获取默认打印机
                 m_log.Debug("printername:" + printer);
                 printDocument.DefaultPageSettings.PaperSize = new System.Drawing.Printing.PaperSize("Custom", 815, 1200);
+                printDocument.PrintPage -= new System.Drawing.Printing.PrintPageEventHandler(this.MyPrintDocument_PrintPage);
                 printDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.MyPrintDocument_PrintPage);
                 printDocument.PrinterSettings.PrinterName = printer;//告诉打印字符串将要打印到的打印机的名称。   
                 printPreviewDialog.Document = printDocument;//放置打印内容
