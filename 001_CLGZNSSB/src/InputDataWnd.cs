@@ -32,9 +32,13 @@ namespace CLGZNSSB
 
 		private void chosefile_Click(object sender, EventArgs e)
 		{
-			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-			folderBrowserDialog.ShowDialog();
-			selectpath.Text = folderBrowserDialog.SelectedPath;
+			using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
+			{
+				if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+				{
+					selectpath.Text = folderBrowserDialog.SelectedPath;
+				}
+			}
 		}
 
 		private void inputdatabtn_Click(object sender, EventArgs e)
