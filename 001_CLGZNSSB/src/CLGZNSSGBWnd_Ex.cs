@@ -603,8 +603,8 @@ namespace CLGZNSSB
         {
             m_log.Debug("XmlInfo Begin");
             string tmp = "";
-            float jshj = 0;
-            float hjse = 0;
+            decimal jshj = 0;
+            decimal hjse = 0;
 
             //创建一个XmlDocument对象
             XmlDocument xmlDoc = new XmlDocument();
@@ -651,8 +651,8 @@ namespace CLGZNSSB
              //证件号码
             XmlControlClass.AddChildNode(xmlDoc, jdcxsfpMxxx_row, "sfzhm", dtData.Rows[0]["XSBM"].ToString(), false, "");
             //价税合计
-            jshj = Convert.ToSingle( dtData.Rows[0]["HJJE"].ToString() );
-            hjse = Convert.ToSingle( dtData.Rows[0]["HJSE"].ToString() );
+            jshj = Convert.ToDecimal( dtData.Rows[0]["HJJE"].ToString() );
+            hjse = Convert.ToDecimal( dtData.Rows[0]["HJSE"].ToString() );
 
             tmp = ( jshj + hjse ).ToString( "#.00" );
             XmlControlClass.AddChildNode(xmlDoc, jdcxsfpMxxx_row, "jshj", tmp, false, "");

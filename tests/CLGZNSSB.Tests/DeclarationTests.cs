@@ -81,20 +81,25 @@ namespace CLGZNSSB.Tests
         public void View_message_shows_the_XML_of_the_declaration()
         {
             using (TestData data = new TestData())
-            using (CLGZNSSGBWnd_Ex form = data.Open("00000001"))
             {
-                FillRequired(form);
-                XmlDocument doc = Message(form);
-                Assert.Equal("450000", Node(doc, "nsryb"));
-                Assert.Equal("13800000000", Node(doc, "nsrdh"));
-                Assert.Equal("00000001", Node(doc, "fphm"));
-                Assert.Equal(TestData.Fpdm, Node(doc, "fpdm"));
-                Assert.Equal("100000.00", Node(doc, "jshj"));
-                Assert.Equal("4500123456789", Node(doc, "zh"));
-                Assert.Equal("20261201", Node(doc, "kprq"));
-                Assert.Equal("91450100MA5K000001", Node(doc, "nsrsbh"));
-                Assert.Equal("0", Node(doc, "kplx"));
-                Assert.Equal("410", Node(doc, "djzclx_dm"));
+                // a total over 100000, whose cents a float loses
+                data.SetInvoice("00000001", "HJJE", 123456.78);
+                data.SetInvoice("00000001", "HJSE", 16049.38);
+                using (CLGZNSSGBWnd_Ex form = data.Open("00000001"))
+                {
+                    FillRequired(form);
+                    XmlDocument doc = Message(form);
+                    Assert.Equal("450000", Node(doc, "nsryb"));
+                    Assert.Equal("13800000000", Node(doc, "nsrdh"));
+                    Assert.Equal("00000001", Node(doc, "fphm"));
+                    Assert.Equal(TestData.Fpdm, Node(doc, "fpdm"));
+                    Assert.Equal("139506.16", Node(doc, "jshj"));
+                    Assert.Equal("4500123456789", Node(doc, "zh"));
+                    Assert.Equal("20261201", Node(doc, "kprq"));
+                    Assert.Equal("91450100MA5K000001", Node(doc, "nsrsbh"));
+                    Assert.Equal("0", Node(doc, "kplx"));
+                    Assert.Equal("410", Node(doc, "djzclx_dm"));
+                }
             }
         }
 
