@@ -43,76 +43,65 @@ namespace CLGZNSSB
 
 		private void inputdatabtn_Click(object sender, EventArgs e)
 		{
-			string text = selectpath.Text;
-			if ("" == text)
+			string path = selectpath.Text;
+			if ("" == path)
 			{
 				MessageBox.Show("请选择车辆购置税纳税申报表安装目录", "提示");
 			}
 			else
 			{
-				if (!text.Contains("车辆购置税纳税申报表"))
+				if (!path.Contains("车辆购置税纳税申报表"))
 				{
 					MessageBox.Show("请选择车辆购置税纳税申报表安装目录", "提示");
 				}
 				else
 				{
-					text += "\\db.dll";
-					if (!File.Exists(text))
+					path += "\\db.dll";
+					if (!File.Exists(path))
 					{
 						MessageBox.Show("未找到目录中的数据文件", "提示");
 					}
 					else
 					{
-						string text2 = Path.Combine(Path.GetTempPath(), "db.dll");
-						bool overwrite = true;
-						File.Copy(text, text2, overwrite);
-						if (HX.InterfaceCall.OpenSqlite(text2) != 0)
+						string copyPath = Path.Combine(Path.GetTempPath(), "db.dll");
+						File.Copy(path, copyPath, true);
+						if (HX.InterfaceCall.OpenSqlite(copyPath) != 0)
 						{
 							MessageBox.Show("打开数据库失败", "提示");
 						}
 						else
 						{
-							StringBuilder stringBuilder = new StringBuilder(25600);
-							HX.InterfaceCall.QueryInvoice(stringBuilder);
-							string text3 = stringBuilder.ToString();
-							if (text3.Length > 0)
+							StringBuilder invoiceBuffer = new StringBuilder(25600);
+							HX.InterfaceCall.QueryInvoice(invoiceBuffer);
+							string invoices = invoiceBuffer.ToString();
+							if (invoices.Length > 0)
 							{
-								text3 = text3.Substring(0, text3.Length - 1);
+								invoices = invoices.Substring(0, invoices.Length - 1);
 							}
-							List<string> list = new List<string>(text3.Split(new char[1]
-							{
-								'+'
-							}, StringSplitOptions.RemoveEmptyEntries));
-							if (list.Count == 0)
+							List<string> invoiceList = new List<string>(invoices.Split(new[] { '+' }, StringSplitOptions.RemoveEmptyEntries));
+							if (invoiceList.Count == 0)
 							{
 								MessageBox.Show("未找到可导入的数据", "提示");
 							}
 							else
 							{
-								int num = 0;
-								string text4 = "insert into tab_BillInfo(BILLID,nsryb,nsrdh,nsrdz,zjzl_dm,zjzl_mc,fphm,fpdm,skm,jshj,zgswjgdm,zgswjgmc,khyh,zh,dw,scqy_mc,dz,kprq,nsrsbh,zzssl,cjhm,jkzmsh,dh,kpr,cpxh,cllx_mc,ghdw,fdjhm,hgzh,xhdwmc,sjdh,cd,xcrs,ghfsbh,sksbbh,kplx,bhs_je,se,djzclx_dm,Pl,state,sfzhm,jkbz,HYDM,yb) values('";
-								for (num = 0; num < list.Count; num++)
+								string insertSql = "insert into tab_BillInfo(BILLID,nsryb,nsrdh,nsrdz,zjzl_dm,zjzl_mc,fphm,fpdm,skm,jshj,zgswjgdm,zgswjgmc,khyh,zh,dw,scqy_mc,dz,kprq,nsrsbh,zzssl,cjhm,jkzmsh,dh,kpr,cpxh,cllx_mc,ghdw,fdjhm,hgzh,xhdwmc,sjdh,cd,xcrs,ghfsbh,sksbbh,kplx,bhs_je,se,djzclx_dm,Pl,state,sfzhm,jkbz,HYDM,yb) values('";
+								for (int i = 0; i < invoiceList.Count; i++)
 								{
-									string text5 = list[num].ToString().Split(new char[1]
+									string fpdm = invoiceList[i].Split(',')[0];
+									string fphm = invoiceList[i].Split(',')[1];
+									if (!IsExistBillID(fpdm, fphm))
 									{
-										','
-									})[0]?.ToString();
-									string text6 = list[num].ToString().Split(new char[1]
-									{
-										','
-									})[1]?.ToString();
-									if (!IsExistBillID(text5, text6))
-									{
-										string commandText = "select * from tab_BillInfo WHERE fpdm = '" + EscapeSql(text5) + "' AND fphm = '" + EscapeSql(text6) + "';";
-										StringBuilder stringBuilder2 = new StringBuilder(25600);
-										if (HX.InterfaceCall.QuerySqlite(commandText, stringBuilder2) != 0)
+										string commandText = "select * from tab_BillInfo WHERE fpdm = '" + EscapeSql(fpdm) + "' AND fphm = '" + EscapeSql(fphm) + "';";
+										StringBuilder record = new StringBuilder(25600);
+										if (HX.InterfaceCall.QuerySqlite(commandText, record) != 0)
 										{
 											HX.InterfaceCall.CloseSqlite();
-											File.Delete(text2);
+											File.Delete(copyPath);
 											MessageBox.Show("查询数据失败", "提示");
 											return;
 										}
-										HX.EnvHelper.ExecuteCommandDbEx(text4 + stringBuilder2 + "');", "");
+										HX.EnvHelper.ExecuteCommandDbEx(insertSql + record + "');", "");
 									}
 								}
 								if (HX.InterfaceCall.CloseSqlite() != 0)
@@ -121,9 +110,9 @@ namespace CLGZNSSB
 								}
 								else
 								{
-									if (File.Exists(text2))
+									if (File.Exists(copyPath))
 									{
-										File.Delete(text2);
+										File.Delete(copyPath);
 									}
 									MessageBox.Show("数据导入成功", "提示");
 								}
@@ -141,8 +130,8 @@ namespace CLGZNSSB
 
 		private bool IsExistBillID(string Fpdm, string Fphm)
 		{
-			string commandText = " where fphm = '" + EscapeSql(Fphm) + "' AND fpdm = '" + EscapeSql(Fpdm) + "';";
-			if (HX.EnvHelper.ExecuteCommandDbEx("select * from tab_BillInfo " + commandText, "").Rows.Count == 0)
+			string wherestr = " where fphm = '" + EscapeSql(Fphm) + "' AND fpdm = '" + EscapeSql(Fpdm) + "';";
+			if (HX.EnvHelper.ExecuteCommandDbEx("select * from tab_BillInfo " + wherestr, "").Rows.Count == 0)
 			{
 				return false;
 			}
