@@ -49,7 +49,7 @@ namespace CLGZNSSB
             this.zjmcComboBox = new System.Windows.Forms.ComboBox();
             this.hgzbhEdit = new System.Windows.Forms.TextBox();
             this.bhsjEdit = new System.Windows.Forms.TextBox();
-            this.textBox23 = new System.Windows.Forms.TextBox();
+            this.ndjddEdit = new System.Windows.Forms.TextBox();
             this.day_acceptance = new System.Windows.Forms.TextBox();
             this.month_acceptance = new System.Windows.Forms.TextBox();
             this.month_review = new System.Windows.Forms.TextBox();
@@ -59,9 +59,9 @@ namespace CLGZNSSB
             this.textBox37 = new System.Windows.Forms.TextBox();
             this.textBox27 = new System.Windows.Forms.TextBox();
             this.year_review = new System.Windows.Forms.TextBox();
-            this.textBox18 = new System.Windows.Forms.TextBox();
+            this.sfbldjEdit = new System.Windows.Forms.TextBox();
             this.nsrmcEdit = new System.Windows.Forms.TextBox();
-            this.textBox22 = new System.Windows.Forms.TextBox();
+            this.mjstjdmEdit = new System.Windows.Forms.TextBox();
             this.gzrqEdit = new System.Windows.Forms.TextBox();
             this.sbjsjgEdit = new System.Windows.Forms.TextBox();
             this.fpdmEdit = new System.Windows.Forms.TextBox();
@@ -73,7 +73,7 @@ namespace CLGZNSSB
             this.textBox16 = new System.Windows.Forms.TextBox();
             this.textBox33 = new System.Windows.Forms.TextBox();
             this.textBox19 = new System.Windows.Forms.TextBox();
-            this.textBox32 = new System.Windows.Forms.TextBox();
+            this.slEdit = new System.Windows.Forms.TextBox();
             this.month_in_form = new System.Windows.Forms.TextBox();
             this.textBox31 = new System.Windows.Forms.TextBox();
             this.day_in_form = new System.Windows.Forms.TextBox();
@@ -190,7 +190,7 @@ namespace CLGZNSSB
             this.groupBox.Controls.Add(this.zjmcComboBox);
             this.groupBox.Controls.Add(this.hgzbhEdit);
             this.groupBox.Controls.Add(this.bhsjEdit);
-            this.groupBox.Controls.Add(this.textBox23);
+            this.groupBox.Controls.Add(this.ndjddEdit);
             this.groupBox.Controls.Add(this.day_acceptance);
             this.groupBox.Controls.Add(this.month_acceptance);
             this.groupBox.Controls.Add(this.month_review);
@@ -200,9 +200,9 @@ namespace CLGZNSSB
             this.groupBox.Controls.Add(this.textBox37);
             this.groupBox.Controls.Add(this.textBox27);
             this.groupBox.Controls.Add(this.year_review);
-            this.groupBox.Controls.Add(this.textBox18);
+            this.groupBox.Controls.Add(this.sfbldjEdit);
             this.groupBox.Controls.Add(this.nsrmcEdit);
-            this.groupBox.Controls.Add(this.textBox22);
+            this.groupBox.Controls.Add(this.mjstjdmEdit);
             this.groupBox.Controls.Add(this.gzrqEdit);
             this.groupBox.Controls.Add(this.sbjsjgEdit);
             this.groupBox.Controls.Add(this.fpdmEdit);
@@ -214,7 +214,7 @@ namespace CLGZNSSB
             this.groupBox.Controls.Add(this.textBox16);
             this.groupBox.Controls.Add(this.textBox33);
             this.groupBox.Controls.Add(this.textBox19);
-            this.groupBox.Controls.Add(this.textBox32);
+            this.groupBox.Controls.Add(this.slEdit);
             this.groupBox.Controls.Add(this.month_in_form);
             this.groupBox.Controls.Add(this.textBox31);
             this.groupBox.Controls.Add(this.day_in_form);
@@ -388,16 +388,16 @@ namespace CLGZNSSB
             this.bhsjEdit.ReadOnly = true;
             this.bhsjEdit.Size = new System.Drawing.Size(210, 14);
             this.bhsjEdit.TabIndex = 4;
-            this.bhsjEdit.TextChanged += new System.EventHandler(this.textBox11_TextChanged);
+            this.bhsjEdit.TextChanged += new System.EventHandler(this.bhsjEdit_TextChanged);
             // 
-            // textBox23
+            // ndjddEdit
             // 
-            this.textBox23.Location = new System.Drawing.Point(380, 535);
-            this.textBox23.Multiline = true;
-            this.textBox23.Name = "textBox23";
-            this.textBox23.Size = new System.Drawing.Size(333, 49);
-            this.textBox23.TabIndex = 4;
-            this.textBox23.Visible = false;
+            this.ndjddEdit.Location = new System.Drawing.Point(380, 535);
+            this.ndjddEdit.Multiline = true;
+            this.ndjddEdit.Name = "ndjddEdit";
+            this.ndjddEdit.Size = new System.Drawing.Size(333, 49);
+            this.ndjddEdit.TabIndex = 4;
+            this.ndjddEdit.Visible = false;
             // 
             // day_acceptance
             // 
@@ -471,14 +471,14 @@ namespace CLGZNSSB
             this.year_review.TabIndex = 4;
             this.year_review.Visible = false;
             // 
-            // textBox18
+            // sfbldjEdit
             // 
-            this.textBox18.Location = new System.Drawing.Point(171, 535);
-            this.textBox18.Multiline = true;
-            this.textBox18.Name = "textBox18";
-            this.textBox18.Size = new System.Drawing.Size(119, 49);
-            this.textBox18.TabIndex = 4;
-            this.textBox18.Visible = false;
+            this.sfbldjEdit.Location = new System.Drawing.Point(171, 535);
+            this.sfbldjEdit.Multiline = true;
+            this.sfbldjEdit.Name = "sfbldjEdit";
+            this.sfbldjEdit.Size = new System.Drawing.Size(119, 49);
+            this.sfbldjEdit.TabIndex = 4;
+            this.sfbldjEdit.Visible = false;
             // 
             // nsrmcEdit
             // 
@@ -492,14 +492,14 @@ namespace CLGZNSSB
             this.nsrmcEdit.TabIndex = 1;
             this.nsrmcEdit.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
-            // textBox22
+            // mjstjdmEdit
             // 
-            this.textBox22.Location = new System.Drawing.Point(613, 484);
-            this.textBox22.Multiline = true;
-            this.textBox22.Name = "textBox22";
-            this.textBox22.Size = new System.Drawing.Size(99, 49);
-            this.textBox22.TabIndex = 4;
-            this.textBox22.Visible = false;
+            this.mjstjdmEdit.Location = new System.Drawing.Point(613, 484);
+            this.mjstjdmEdit.Multiline = true;
+            this.mjstjdmEdit.Name = "mjstjdmEdit";
+            this.mjstjdmEdit.Size = new System.Drawing.Size(99, 49);
+            this.mjstjdmEdit.TabIndex = 4;
+            this.mjstjdmEdit.Visible = false;
             // 
             // gzrqEdit
             // 
@@ -599,15 +599,15 @@ namespace CLGZNSSB
             this.textBox19.TabIndex = 4;
             this.textBox19.Visible = false;
             // 
-            // textBox32
+            // slEdit
             // 
-            this.textBox32.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.textBox32.Location = new System.Drawing.Point(179, 890);
-            this.textBox32.Name = "textBox32";
-            this.textBox32.ReadOnly = true;
-            this.textBox32.Size = new System.Drawing.Size(110, 14);
-            this.textBox32.TabIndex = 4;
-            this.textBox32.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.slEdit.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.slEdit.Location = new System.Drawing.Point(179, 890);
+            this.slEdit.Name = "slEdit";
+            this.slEdit.ReadOnly = true;
+            this.slEdit.Size = new System.Drawing.Size(110, 14);
+            this.slEdit.TabIndex = 4;
+            this.slEdit.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             // 
             // month_in_form
             // 
@@ -870,10 +870,10 @@ namespace CLGZNSSB
         private System.Windows.Forms.TextBox bhsjEdit;
         private System.Windows.Forms.TextBox clsbdhEdit;
         private System.Windows.Forms.TextBox fpdmEdit;
-        private System.Windows.Forms.TextBox textBox23;
-        private System.Windows.Forms.TextBox textBox18;
+        private System.Windows.Forms.TextBox ndjddEdit;
+        private System.Windows.Forms.TextBox sfbldjEdit;
         private System.Windows.Forms.TextBox gzrqEdit;
-        private System.Windows.Forms.TextBox textBox22;
+        private System.Windows.Forms.TextBox mjstjdmEdit;
         private System.Windows.Forms.TextBox textBox20;
         private System.Windows.Forms.TextBox sbjsjgEdit;
         private System.Windows.Forms.TextBox textBox19;
@@ -906,7 +906,7 @@ namespace CLGZNSSB
         private System.Windows.Forms.TextBox textBox35;
         private System.Windows.Forms.TextBox textBox34;
         private System.Windows.Forms.TextBox textBox33;
-        private System.Windows.Forms.TextBox textBox32;
+        private System.Windows.Forms.TextBox slEdit;
         private System.Windows.Forms.TextBox textBox31;
         private System.Windows.Forms.TextBox month_review;
         private System.Windows.Forms.TextBox month_acceptance;

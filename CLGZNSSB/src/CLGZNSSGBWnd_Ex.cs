@@ -27,7 +27,7 @@ namespace CLGZNSSB
         {
             InitializeComponent();
             m_Fpdm = Fpdm;
-            m_Fphm = Fphm.ToString().PadLeft(8, '0');
+            m_Fphm = Fphm.PadLeft(8, '0');
             m_wherestr = " where fphm = '" + Esc(m_Fphm) + "' AND fpdm = '" + Esc(m_Fpdm) + "';";
             if ( IsExistBillID() )
             {
@@ -83,8 +83,7 @@ namespace CLGZNSSB
             gswsjgEdit.Text = "0.00";
             gsEdit.Text = "0.00";
             xfsEdit.Text = "0.00";
-            tmp = "10%";
-            textBox32.Text = tmp;
+            slEdit.Text = "10%";
 
             zjmcComboBox.Items.Add("10-身份证");
             zjmcComboBox.Items.Add("20-护照");
@@ -142,8 +141,7 @@ namespace CLGZNSSB
             gswsjgEdit.Text = "0.00";
             gsEdit.Text = "0.00";
             xfsEdit.Text = "0.00";
-            tmp = "10%";
-            textBox32.Text = tmp;
+            slEdit.Text = "10%";
 
             zjmcComboBox.Items.Add("10-身份证");
             zjmcComboBox.Items.Add("20-护照");
@@ -165,30 +163,27 @@ namespace CLGZNSSB
         }
         private DataTable GetData(String strFpdm, String strFphm)
         {
-            String fpdm = strFpdm;
-            String fphm = strFphm;
             StringBuilder builder = new StringBuilder();
             builder.Append("SELECT *,HJJE + HJSE SJHJ FROM XXFP ");
             StringBuilder builderTmp = new StringBuilder();
-            if ( !String.IsNullOrWhiteSpace( fpdm ) )
+            if ( !String.IsNullOrWhiteSpace( strFpdm ) )
             {
-                builderTmp.Append( " FPDM ='" + Esc(fpdm) + "' " );
+                builderTmp.Append( " FPDM ='" + Esc(strFpdm) + "' " );
             }
-            if ( !String.IsNullOrWhiteSpace( fphm ) )
+            if ( !String.IsNullOrWhiteSpace( strFphm ) )
             {
                 if ( builderTmp.Length != 0 )
                 {
                     builderTmp.Append( " AND " );
                 }
-                builderTmp.Append(" FPHM ='" + Esc(fphm) + "' ");
+                builderTmp.Append(" FPHM ='" + Esc(strFphm) + "' ");
             }
             if ( builderTmp.Length != 0 )
             {
                 builder.Append(" WHERE " + builderTmp.ToString());
             }
             m_log.Debug( builder.ToString() );
-            DataTable dt = HX.EnvHelper.ExecuteCommand(builder.ToString());
-            return dt;
+            return HX.EnvHelper.ExecuteCommand(builder.ToString());
         }
         //查询数据
         private bool IsExistBillID()
@@ -203,8 +198,7 @@ namespace CLGZNSSB
         //查询数据
         private DataTable SelectTable() {
             string sqlstr = "select * from tab_BillInfo " + m_wherestr;
-            DataTable dt = HX.EnvHelper.ExecuteCommandDbEx( sqlstr, "" );
-            return dt;
+            return HX.EnvHelper.ExecuteCommandDbEx( sqlstr, "" );
         }
 
         /*
@@ -329,8 +323,8 @@ namespace CLGZNSSB
                 tydh = "Y";
             else
                 tydh = "N";
-            string P = "insert into tab_BillInfo(BILLID,nsryb,nsrdh,nsrdz,zjzl_dm,zjzl_mc,fphm,fpdm,skm,sfzhm,jshj,zgswjgdm,zgswjgmc,khyh,zh,dw,scqy_mc,dz,kprq,nsrsbh,zzssl,cjhm,jkzmsh,dh,kpr,cpxh,cllx_mc,ghdw,fdjhm,hgzh,xhdwmc,sjdh,cd,xcrs,ghfsbh,sksbbh,kplx,bhs_je,se,djzclx_dm,pl,state,jkbz,HYDM,yb) ";
-            string Q = "values('" + Esc(billid) + "','00','"
+            string insertstr = "insert into tab_BillInfo(BILLID,nsryb,nsrdh,nsrdz,zjzl_dm,zjzl_mc,fphm,fpdm,skm,sfzhm,jshj,zgswjgdm,zgswjgmc,khyh,zh,dw,scqy_mc,dz,kprq,nsrsbh,zzssl,cjhm,jkzmsh,dh,kpr,cpxh,cllx_mc,ghdw,fdjhm,hgzh,xhdwmc,sjdh,cd,xcrs,ghfsbh,sksbbh,kplx,bhs_je,se,djzclx_dm,pl,state,jkbz,HYDM,yb) ";
+            string valuestr = "values('" + Esc(billid) + "','00','"
                 + Esc(lxdhEdit.Text) + "','"
                 + Esc(dzEdit.Text) + "','"
                 + Esc(zjmcComboBox.Text) + "','"
@@ -372,8 +366,8 @@ namespace CLGZNSSB
                 + Esc(plEdit.Text) + "','0','"
                 + tydh + "','990','"
                 + Esc(ybEdit.Text) + "');";
-            m_log.Debug( P + Q );
-            HX.EnvHelper.ExecuteCommandDbEx( P + Q, "" );
+            m_log.Debug( insertstr + valuestr );
+            HX.EnvHelper.ExecuteCommandDbEx( insertstr + valuestr, "" );
             m_log.Debug("InsertTable End");
         }
 
@@ -392,7 +386,7 @@ namespace CLGZNSSB
 
         }
 
-        private void textBox11_TextChanged(object sender, EventArgs e)
+        private void bhsjEdit_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -918,10 +912,10 @@ namespace CLGZNSSB
             e.Graphics.DrawString(xfsEdit.Text, pfont1, System.Drawing.Brushes.Black, 514 + x, 307 + y);
             e.Graphics.DrawString(gzrqEdit.Text, pfont1, System.Drawing.Brushes.Black, 130 + x, 384 + y);
             e.Graphics.DrawString(sbjsjgEdit.Text, pfont1, System.Drawing.Brushes.Black, 308 + x, 384 + y);
-            e.Graphics.DrawString(textBox22.Text, pfont1, System.Drawing.Brushes.Black, 514 + x, 384 + y);
-            e.Graphics.DrawString(textBox18.Text, pfont1, System.Drawing.Brushes.Black, 130 + x, 426 + y);
-            e.Graphics.DrawString(textBox23.Text, pfont1, System.Drawing.Brushes.Black, 308 + x, 426 + y);
-            e.Graphics.DrawString(textBox32.Text, pfont1, System.Drawing.Brushes.Black, 157 + x, 722 + y);
+            e.Graphics.DrawString(mjstjdmEdit.Text, pfont1, System.Drawing.Brushes.Black, 514 + x, 384 + y);
+            e.Graphics.DrawString(sfbldjEdit.Text, pfont1, System.Drawing.Brushes.Black, 130 + x, 426 + y);
+            e.Graphics.DrawString(ndjddEdit.Text, pfont1, System.Drawing.Brushes.Black, 308 + x, 426 + y);
+            e.Graphics.DrawString(slEdit.Text, pfont1, System.Drawing.Brushes.Black, 157 + x, 722 + y);
 
             String szGfmc = dtData.Rows[0]["GFMC"].ToString();
             String szGflxdh = "";
@@ -994,7 +988,7 @@ namespace CLGZNSSB
                                                 + szJbr + "~"
                                                 + "0.00";
             System.Drawing.Bitmap QrCode = CreateQRCode("START:" + EncodeBase64("GB2312", szAllInfo) + ":END");
-            e.Graphics.DrawImage(QrCode, new System.Drawing.Rectangle(457 + x, 739 + y, int.Parse((2 + x +  width_total - 457f + x).ToString()), int.Parse((y + heigh_total + 30f - 739f - y ).ToString())));
+            e.Graphics.DrawImage(QrCode, new System.Drawing.Rectangle(457 + x, 739 + y, (int)(2 + x +  width_total - 457f + x), (int)(y + heigh_total + 30f - 739f - y )));
 
             y = 0;
             e.Graphics.DrawLine(pen, 2 + x, 60 + y, 2 + x + width_total, 60 + y);
@@ -1047,13 +1041,12 @@ namespace CLGZNSSB
         /// <summary>
         /// 生成二维码
         /// </summary>
-        public Bitmap CreateQRCode( String url )
+        public Bitmap CreateQRCode( String content )
         {
-            QRCodeGenerator temp = new QRCodeGenerator();
-            QRCodeData data = temp.CreateQrCode( url, QRCodeGenerator.ECCLevel.Q );
+            QRCodeGenerator generator = new QRCodeGenerator();
+            QRCodeData data = generator.CreateQrCode( content, QRCodeGenerator.ECCLevel.Q );
             QRCode code = new QRCode( data );
-            Bitmap bmap = code.GetGraphic( 3, Color.Black, Color.White, null, 0, 0, true );
-            return bmap;
+            return code.GetGraphic( 3, Color.Black, Color.White, null, 0, 0, true );
         }
 
         /// <summary>
